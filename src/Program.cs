@@ -21,12 +21,14 @@ namespace HardwareID
         {
             try
             {
-                var mbs = new ManagementObjectSearcher("SELECT SerialNumber FROM Win32_BaseBoard");
-                foreach (var mbo in mbs.Get())
+                using var mbs = new ManagementObjectSearcher("SELECT SerialNumber FROM Win32_BaseBoard");
+                using var moc = mbs.Get();
+                foreach (var mbo in moc)
                 {
                     // Only the first board returned is used. If the property is null, ToString
                     // throws and the catch turns it into an empty part.
-                    return mbo["SerialNumber"].ToString();
+                    using (mbo)
+                        return mbo["SerialNumber"].ToString();
                 }
                 return string.Empty;
             }
@@ -40,12 +42,14 @@ namespace HardwareID
         {
             try
             {
-                var mbs = new ManagementObjectSearcher("SELECT ProcessorId FROM Win32_processor");
-                foreach (var mbo in mbs.Get())
+                using var mbs = new ManagementObjectSearcher("SELECT ProcessorId FROM Win32_processor");
+                using var moc = mbs.Get();
+                foreach (var mbo in moc)
                 {
                     // On a machine with several processors only the first result is used, so the
                     // ID covers one processor.
-                    return mbo["ProcessorId"].ToString();
+                    using (mbo)
+                        return mbo["ProcessorId"].ToString();
                 }
                 return string.Empty;
             }

@@ -5,7 +5,7 @@ using System.IO;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string[] query;
 
@@ -14,15 +14,29 @@ namespace System.Management
             query = queryString.Split(' ');
         }
 
-        public IEnumerable<Dictionary<string, string>> Get()
+        public ManagementObjectCollection Get()
         {
             var key = query[3] + "." + query[1];
+            var found = new ManagementObjectCollection();
             foreach (var line in File.ReadLines(Environment.GetEnvironmentVariable("WMI_DATA")))
             {
                 var parts = line.Split('=', 2);
                 if (string.Equals(parts[0], key, StringComparison.OrdinalIgnoreCase))
-                    yield return new Dictionary<string, string> { [query[1]] = parts.Length > 1 ? parts[1] : null };
+                    found.Add(new ManagementBaseObject { [query[1]] = parts.Length > 1 ? parts[1] : null });
             }
+            return found;
         }
+
+        public void Dispose() { }
+    }
+
+    public class ManagementObjectCollection : List<ManagementBaseObject>, IDisposable
+    {
+        public void Dispose() { }
+    }
+
+    public class ManagementBaseObject : Dictionary<string, string>, IDisposable
+    {
+        public void Dispose() { }
     }
 }
